@@ -7,14 +7,19 @@ namespace Example
     {
         public static void Main(string[] args)
         {
-            if (args.Length != 2 || (args[0] != "encrypt" && args[0] != "decrypt"))
+            switch (args.Length == 2 ? args[0] : null)
             {
-                Console.Error.WriteLine("Usage: encrypt|decrypt \"TEXT\"");
-                Environment.Exit(2);
+                case "encrypt":
+                    Console.WriteLine(new EncryptadorSPDV().Encrypt(args[1]));
+                    break;
+                case "decrypt":
+                    Console.WriteLine(EncryptadorSPDV.Desencrypt(args[1]));
+                    break;
+                default:
+                    Console.Error.WriteLine("Usage: encrypt|decrypt \"TEXT\"");
+                    Environment.Exit(2);
+                    break;
             }
-
-            var result = args[0] == "encrypt" ? new EncryptadorSPDV().Encrypt(args[1]) : EncryptadorSPDV.Desencrypt(args[1]);
-            Console.WriteLine(result);
         }
     }
 }

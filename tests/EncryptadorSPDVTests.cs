@@ -1,5 +1,4 @@
 using System;
-using Encryptador;
 using Xunit;
 
 namespace Encryptador.Tests
