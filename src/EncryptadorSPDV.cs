@@ -41,13 +41,12 @@ namespace Encryptador
         public string Encrypt(string texto)
         {
             var encryptedText = string.Empty;
-            var characters = texto;
 
             try
             {
-                for (int i = 0; i < characters.Length; i++)
+                for (int i = 0; i < texto.Length; i++)
                 {
-                    var value = Convert.ToInt32(characters[i]);
+                    var value = Convert.ToInt32(texto[i]);
                     var items = value.ToString();
 
                     for (value = 0; value < items.Length; value++)
