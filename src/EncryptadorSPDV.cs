@@ -49,9 +49,9 @@ namespace Encryptador
                     var value = Convert.ToInt32(texto[i]);
                     var items = value.ToString();
 
-                    for (value = 0; value < items.Length; value++)
+                    for (int j = 0; j < items.Length; j++)
                     {
-                        var item = items[value];
+                        var item = items[j];
                         encryptedText += EncryptCaracter(item);
                     }
 
